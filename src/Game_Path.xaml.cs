@@ -66,7 +66,7 @@ namespace TormeLia
         private void Get_TextBox()
         {
             // Check TextBox_Data
-            string text = InstallPathFinder.Get_Client();
+            string text = InstallPathFinder.GetPlayerPath();
             // Lookup order is the client path first, then the per-user value, and finally the
             // placeholder text.
             if (text == null)
@@ -275,7 +275,7 @@ namespace TormeLia
         }
         private void ShowInstallStandard()
         {
-            Game_Install newWin = new Game_Install();
+            Game_Finish newWin = new Game_Finish();
             newWin.Show();
             // Showing the next window before closing this one keeps a window open, which matters
             // under WPF's default shutdown mode.
@@ -283,13 +283,13 @@ namespace TormeLia
         }
         private void ShowInstallAlternate()
         {
-            Game_Install newWin = new Game_Install();
+            Game_Finish newWin = new Game_Finish();
             newWin.Show();
             this.Close();
         }
         private void ShowInstallLatest()
         {
-            Game_Install newWin = new Game_Install();
+            Game_Finish newWin = new Game_Finish();
             newWin.Show();
             this.Close();
         }

@@ -34,6 +34,27 @@ namespace Launcher
             return playerPath;
         }
 
+        /// <summary>
+        /// Reads the same subkey and value as GetPlayerPath, but from CurrentUser; null when
+        /// there is none.
+        /// </summary>
+        public static string Get_User_Client_Value()
+        {
+            string playerPath = null;
+            try
+            {
+                var playerKey = Registry.CurrentUser.OpenSubKey(StringResources.GetString06()).OpenSubKey(StringResources.GetString05());
+                if (playerKey != null)
+                {
+                    playerPath = playerKey.GetValue(StringResources.GetString07()) as string;
+                }
+            }
+            catch
+            {
+            }
+            return playerPath;
+        }
+
         public static string GetCefSharpPath()
         {
             // These two subkeys are tried in this order.
